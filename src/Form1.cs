@@ -51,12 +51,13 @@ namespace EqueSensitivityCurveXtal
             else if ((Args.Count()) > 2)
             {
                 string S = Interaction.InputBox("not one files!,total: " + Conversion.Str(checked(Args.Count() - 1)) + "\r\n" + "1: " + Args[1] + "\r\n" + "2: " + Args[2] + "\r\n ....., use 1st. or other?", "Select", "2");
-                if (Information.IsNumeric(S))
-                    DataOpen("SET", Args[(int)Math.Round(Conversion.Val(S))]);
-
-                // If the input box answer is not numeric, Val gives 0 and the title shows Args[0],
-                // the executable path. An answer out of range throws.
-                Text = "Design fot X'tal Shape " + "2021/2/26" + " by K.M. of Samplecraft" + "  " + Args[(int)Math.Round(Conversion.Val(S))];
+                // Only an answer that names one of the files (1 .. count-1) opens it.
+                int N = (int)Math.Round(Conversion.Val(S));
+                if (Information.IsNumeric(S) && N >= 1 && N < Args.Count())
+                {
+                    DataOpen("SET", Args[N]);
+                    Text = "Design fot X'tal Shape " + "2021/2/26" + " by K.M. of Samplecraft" + "  " + Args[N];
+                }
             }
 
             PictureBox1.AllowDrop = true;
@@ -149,7 +150,7 @@ namespace EqueSensitivityCurveXtal
             ListBox1.Items.Add("-------- Gas -------------");
             ListBox1.Items.Add("Cl2     : 200m/S  0.0007MRayls");
             ListBox1.Items.Add("Air     : 332m/S  0.0004MRayls");
-            ListBox1.Items.Add("H2      : 1300m  0.0007MRayls");
+            ListBox1.Items.Add("H2      : 1300m/S  0.0007MRayls");
 
             // The default selection is made while bStartUp is still true, so it does not overwrite
             // the designer defaults in the boxes.
@@ -183,9 +184,7 @@ namespace EqueSensitivityCurveXtal
                     else
                     {
                         s = Strings.Mid(s, checked(Strings.InStr(s, ":", CompareMethod.Binary) + 1));
-                        // The velocity runs up to the first "m" after the colon. For the "H2"
-                        // entry, which lacks "/S", the next search for "S" fails and the parse
-                        // goes wrong.
+                        // The velocity runs up to the first "m" after the colon.
                         S1 = Strings.Trim(Strings.Mid(s, 1, checked(Strings.InStr(s, "m", CompareMethod.Binary) - 1)));
                         s = Strings.Mid(s, checked(Strings.InStr(s, "S", CompareMethod.Binary) + 1));
                         S2 = Strings.Trim(Strings.Mid(s, 1, checked(Strings.InStr(s, "M", CompareMethod.Binary) - 1)));
@@ -587,11 +586,7 @@ namespace EqueSensitivityCurveXtal
                 Label15.Left = checked(PictureBox2.Left + 12);
                 Label16.Top = checked(Label15.Top - Label16.Height - 2);
                 Label16.Left = Label15.Left;
-                // The Open and Save All buttons are moved off-screen and cannot be reached by the
-                // mouse.
-                Button4.Top = -200;
-                Button5.Top = -200;
-                Button3.Left = checked(Button2.Left + Button2.Width + 2);
+                Button3.Left = checked(Button5.Left + Button5.Width + 2);
                 CheckBox2.Left = checked(Button3.Left + Button3.Width + 2);
                 Pic1Draw();
             }
@@ -668,7 +663,7 @@ namespace EqueSensitivityCurveXtal
             var DD = (float)Conversion.Val(TextBox16.Text);
             var Angle1 = (float)Conversion.Val(TextBox10.Text);
             var Angle2 = (float)Conversion.Val(TextBox9.Text);
-            var Thick = (float)Conversion.Val(TextBox12.Text);
+            var Thick = (float)Conversion.Val(TextBox16.Text);
             var P1 = (float)(Thick / Math.Sin(Math.PI * Angle1 / 180d));
             var P2 = (float)(Thick / Math.Sin(Math.PI * Angle2 / 180d));
             if ((Operators.CompareString(S, "FLAT", false) == 0))
@@ -690,7 +685,7 @@ namespace EqueSensitivityCurveXtal
             {
                 float pow2;
                 // POWER is geometric, with the per-row ratio set to (P1/P2)^(2*slope/N). P1 and P2
-                // are Xpos divided by the sine of the start and stop refracted angles.
+                // are Mat.Th divided by the sine of the start and stop refracted angles.
                 pow2 = (float)Math.Pow(P1 * P1 / P2 / P2, (float)(para / RayNo));
                 var loopTo2 = checked(RayNo - 1);
                 for (int I = 0; I <= loopTo2; I++)
@@ -1436,9 +1431,8 @@ namespace EqueSensitivityCurveXtal
             DY[RayNo] = Conversions.ToString(EY + ToolR * Math.Sin((0.5d - Angle / 180f) * Math.PI));
             if ((CheckBox1.Checked))
             {
-                // This ellipse subtracts the Xpos offset a second time, because DX[RayNo] already
-                // includes it.
-                Xpos = (float)(Vbar - diaBeam + (Conversions.ToDouble(DX[RayNo]) - ToolR - Conversion.Val(TextBox12.Text)) * Xd);
+                // DX[RayNo] already has the Xpos offset subtracted, so it is added back here.
+                Xpos = (float)(Vbar - diaBeam + (Conversions.ToDouble(DX[RayNo]) - ToolR + Conversion.Val(TextBox12.Text)) * Xd);
                 DTX = 2 * ToolR * Xd;
                 Ypos = (float)(Y0 - yPbar - (Conversions.ToDouble(DY[RayNo]) + ToolR) * Xd);
                 DTY = 2 * ToolR * Xd;
@@ -1762,6 +1756,7 @@ namespace EqueSensitivityCurveXtal
                         // fall back to defaults when they are empty.
                         TextBox1.Text = ss[1];
                         RayNo = (int)Math.Round(Conversion.Val(TextBox1.Text));
+                        ResetCells();
                         TextBox2.Text = ss[2];
                         TextBox14.Text = ss[3];
                         TextBox15.Text = ss[4];
@@ -1834,9 +1829,8 @@ namespace EqueSensitivityCurveXtal
 
                             DataGridView DataGridView1 = this.DataGridView1;
                             var loopTo1 = checked(RayNo - 1);
-                            // This writes RayNo rows, while TextBox1 was set with handlers
-                            // blocked, so the grid's row count must already match. Otherwise the
-                            // indexing throws and the catch swallows it.
+                            // This writes RayNo rows: the grid was rebuilt for the file's ray
+                            // count right after TextBox1 was read.
                             for (ii = 0; ii <= loopTo1; ii++)
                             {
                                 DataGridView1.Rows[ii].Cells[1].Value = s[ii];
@@ -1891,6 +1885,7 @@ namespace EqueSensitivityCurveXtal
 
                         TextBox1.Text = ss[1];
                         RayNo = (int)Math.Round(Conversion.Val(TextBox1.Text));
+                        ResetCells();
                         TextBox10.Text = ss[6];
                         TextBox9.Text = ss[7];
                         Text = SS;
@@ -1942,6 +1937,83 @@ namespace EqueSensitivityCurveXtal
                 Cursor = Cursors.Default;
                 bStartUp = false;
             }
+        }
+
+        /// <summary>
+        /// Writes what DataOpen reads back: "SET" all settings (.tpds), "Xtal" the element data
+        /// (.csvx), "DATA" the tool-centre positions DX/DY (.csv, or .nc with NC3.0). Header
+        /// lines are "label,value", and line k's value is read back as ss[k].
+        /// </summary>
+        private void DataSave(string type, string sFileName)
+        {
+            string S = sFileName;
+            string Text;
+            int I;
+            bool bSET = Operators.CompareString(type, "SET", false) == 0;
+            bool bXtal = Operators.CompareString(type, "Xtal", false) == 0;
+            if (Operators.CompareString(S, "", false) == 0)
+            {
+                SaveFileDialog SaveFileDialog1 = this.SaveFileDialog1;
+                SaveFileDialog1.RestoreDirectory = true;
+                SaveFileDialog1.OverwritePrompt = true;
+                if (bSET)
+                {
+                    SaveFileDialog1.Title = "Setting Data Save";
+                    SaveFileDialog1.Filter = "TPDS(*.tpds)|*.tpds";
+                    SaveFileDialog1.DefaultExt = "tpds";
+                }
+                else if (bXtal)
+                {
+                    SaveFileDialog1.Title = "Xtal Data Save";
+                    SaveFileDialog1.Filter = "CSVX(*.csvx)|*.csvx";
+                    SaveFileDialog1.DefaultExt = "csvx";
+                }
+                else if (CheckBox2.Checked)
+                {
+                    SaveFileDialog1.Title = "Tool Pos Data Save";
+                    SaveFileDialog1.Filter = "NC(*.nc)|*.nc";
+                    SaveFileDialog1.DefaultExt = "nc";
+                }
+                else
+                {
+                    SaveFileDialog1.Title = "Tool Pos Data Save";
+                    SaveFileDialog1.Filter = "CSV(*.csv)|*.csv";
+                    SaveFileDialog1.DefaultExt = "csv";
+                }
+
+                SaveFileDialog1.FilterIndex = 1;
+                SaveFileDialog1.AddExtension = true;
+                SaveFileDialog1.FileName = "";
+                if (SaveFileDialog1.ShowDialog() != System.Windows.Forms.DialogResult.OK)
+                    return;
+                S = SaveFileDialog1.FileName;
+            }
+
+            if (bSET | bXtal)
+            {
+                string[] Label = { "Date", "Ray No.", "XtalSize", "X'tal.H", "Tool Dia", "Mat.Th", "Refracted Start", "Refracted Stop", "Delay Velocity", "Material Velocity", "Scale", "Xpos.", "Y Pos.", "Skip", "Refracted Start", "Refracted Stop", "Material", "Profile", "Slope" };
+                string[] Value = { Strings.Format(DateAndTime.Now, "yyyy/MM/dd HH:mm:ss"), TextBox1.Text, TextBox2.Text, TextBox14.Text, TextBox15.Text, TextBox16.Text, TextBox10.Text, TextBox9.Text, TextBox5.Text, TextBox6.Text, TextBox11.Text, TextBox12.Text, TextBox13.Text, TextBox17.Text, TextBox10.Text, TextBox9.Text, Convert.ToString(ListBox1.SelectedItem), DataGridViewResetMode, TextBox18.Text };
+                Text = (bSET ? "Setting" : "Xtal") + " Data for EqueSensitivityCurveXtal" + "\r\n";
+                for (I = 0; I <= (bSET ? 18 : 7); I++)
+                    Text = Text + Label[I] + "," + Value[I] + "\r\n";
+                Text = Text + (bSET ? "Last Setting Data" : "No,Angle,Element Size/1") + "\r\n";
+                for (I = 0; I <= checked(DataGridView1.RowCount - 1); I++)
+                    Text = Text + Convert.ToString(DataGridView1.Rows[I].Cells[0].Value) + "," + Convert.ToString(DataGridView1.Rows[I].Cells[1].Value) + "," + Convert.ToString(DataGridView1.Rows[I].Cells[2].Value) + "\r\n";
+            }
+            else
+            {
+                // DX/DY hold RayNo+1 tool positions from the last redraw.
+                Pic2Draw();
+                Text = CheckBox2.Checked ? "" : "Tool Pos Data for EqueSensitivityCurveXtal" + "\r\n" + "No,X,Y" + "\r\n";
+                for (I = 0; I <= DataGridView1.RowCount; I++)
+                {
+                    string X = Strings.Format(Conversions.ToDouble(DX[I]), "0.000");
+                    string Y = Strings.Format(Conversions.ToDouble(DY[I]), "0.000");
+                    Text = Text + (CheckBox2.Checked ? "G01 X" + X + " Y" + Y : Convert.ToString(checked(I + 1)) + "," + X + "," + Y) + "\r\n";
+                }
+            }
+
+            File.WriteAllText(S, Text);
         }
 
         private void Button5_Click(object sender, EventArgs e)
@@ -2032,8 +2104,7 @@ namespace EqueSensitivityCurveXtal
             string FileN;
             if (SaveFileDialog1.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
-                // The extension check is case-sensitive. If the dialog is cancelled, FileName
-                // keeps its previous value and the save below still runs with it.
+                // The extension check is case-sensitive.
                 if (Operators.CompareString(Path.GetExtension(SaveFileDialog1.FileName), ".bmp", false) == 0 | Operators.CompareString(Path.GetExtension(SaveFileDialog1.FileName), ".jpg", false) == 0 | Operators.CompareString(Path.GetExtension(SaveFileDialog1.FileName), ".gif", false) == 0 | Operators.CompareString(Path.GetExtension(SaveFileDialog1.FileName), ".png", false) == 0 | Operators.CompareString(Path.GetExtension(SaveFileDialog1.FileName), ".tif", false) == 0)
                 {
                     FileN = SaveFileDialog1.FileName;
@@ -2044,25 +2115,25 @@ namespace EqueSensitivityCurveXtal
                     return;
                 }
             }
+            else
+                return;
 
             if (Operators.CompareString(SaveFileDialog1.FileName, "", false) != 0)
             {
                 FileN = SaveFileDialog1.FileName;
                 if ((CheckBox3.Checked))
                 {
-                    // The index order here is BMP, JPG, TIF, PNG, GIF, but the filter lists GIF
-                    // third and TIF fifth, so the format follows the index, not the chosen
-                    // extension.
+                    // The index follows the filter order: BMP, JPG, GIF, PNG, TIF.
                     if (SaveFileDialog1.FilterIndex == 1)
                         PictureBox2.Image.Save(FileN, ImageFormat.Bmp);
                     if (SaveFileDialog1.FilterIndex == 2)
                         PictureBox2.Image.Save(FileN, ImageFormat.Jpeg);
                     if (SaveFileDialog1.FilterIndex == 3)
-                        PictureBox2.Image.Save(FileN, ImageFormat.Tiff);
+                        PictureBox2.Image.Save(FileN, ImageFormat.Gif);
                     if (SaveFileDialog1.FilterIndex == 4)
                         PictureBox2.Image.Save(FileN, ImageFormat.Png);
                     if (SaveFileDialog1.FilterIndex == 5)
-                        PictureBox2.Image.Save(FileN, ImageFormat.Gif);
+                        PictureBox2.Image.Save(FileN, ImageFormat.Tiff);
                 }
                 else
                 {
@@ -2071,11 +2142,11 @@ namespace EqueSensitivityCurveXtal
                     if (SaveFileDialog1.FilterIndex == 2)
                         image.Save(FileN, ImageFormat.Jpeg);
                     if (SaveFileDialog1.FilterIndex == 3)
-                        image.Save(FileN, ImageFormat.Tiff);
+                        image.Save(FileN, ImageFormat.Gif);
                     if (SaveFileDialog1.FilterIndex == 4)
                         image.Save(FileN, ImageFormat.Png);
                     if (SaveFileDialog1.FilterIndex == 5)
-                        image.Save(FileN, ImageFormat.Gif);
+                        image.Save(FileN, ImageFormat.Tiff);
                 }
 
                 SaveFileDialog1 = null;
@@ -2116,6 +2187,8 @@ namespace EqueSensitivityCurveXtal
                     return;
                 }
             }
+            else
+                return;
 
             if (Operators.CompareString(SaveFileDialog1.FileName, "", false) != 0)
             {
@@ -2130,11 +2203,11 @@ namespace EqueSensitivityCurveXtal
                 if (SaveFileDialog1.FilterIndex == 2)
                     bmp.Save(FileN, ImageFormat.Jpeg);
                 if (SaveFileDialog1.FilterIndex == 3)
-                    bmp.Save(FileN, ImageFormat.Tiff);
+                    bmp.Save(FileN, ImageFormat.Gif);
                 if (SaveFileDialog1.FilterIndex == 4)
                     bmp.Save(FileN, ImageFormat.Png);
                 if (SaveFileDialog1.FilterIndex == 5)
-                    bmp.Save(FileN, ImageFormat.Gif);
+                    bmp.Save(FileN, ImageFormat.Tiff);
                 SaveFileDialog1 = null;
             }
         }
@@ -2236,14 +2309,14 @@ namespace EqueSensitivityCurveXtal
 
         /// <summary>
         /// A busy wait that pumps messages. DateAndTime.Timer is seconds since midnight (0 to
-        /// 86400), so this delays by DelayTime seconds. The &gt;86400 branch is meant to handle the
-        /// wrap.
+        /// 86400), so this delays by DelayTime seconds. The &gt;86400 branch handles a delay that
+        /// crosses midnight.
         /// </summary>
         public void Delay_s(double DelayTime)
         {
             double XX = DateAndTime.Timer;
             double yy = XX + DelayTime;
-            if ((XX > 86400d))
+            if ((yy > 86400d))
             {
                 yy = yy - 86400d;
                 while (DateAndTime.Timer > XX)
