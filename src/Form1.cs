@@ -1968,17 +1968,11 @@ namespace EqueSensitivityCurveXtal
                     SaveFileDialog1.Filter = "CSVX(*.csvx)|*.csvx";
                     SaveFileDialog1.DefaultExt = "csvx";
                 }
-                else if (CheckBox2.Checked)
-                {
-                    SaveFileDialog1.Title = "Tool Pos Data Save";
-                    SaveFileDialog1.Filter = "NC(*.nc)|*.nc";
-                    SaveFileDialog1.DefaultExt = "nc";
-                }
                 else
                 {
                     SaveFileDialog1.Title = "Tool Pos Data Save";
-                    SaveFileDialog1.Filter = "CSV(*.csv)|*.csv";
-                    SaveFileDialog1.DefaultExt = "csv";
+                    SaveFileDialog1.Filter = CheckBox2.Checked ? "NC(*.nc)|*.nc" : "CSV(*.csv)|*.csv";
+                    SaveFileDialog1.DefaultExt = CheckBox2.Checked ? "nc" : "csv";
                 }
 
                 SaveFileDialog1.FilterIndex = 1;

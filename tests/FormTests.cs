@@ -138,6 +138,32 @@ namespace EqueSensitivityCurveXtal.Tests
         }
 
         [Fact]
+        public void ClickOnTheBarGraphSetsThatElementsSize()
+        {
+            float dy = (float)form.PictureBox1.Height / form.DataGridView1.RowCount;
+            Call(form, "PictureBox1_MouseDown", form.PictureBox1, new MouseEventArgs(MouseButtons.Left, 1, form.PictureBox1.Width / 2, (int)(dy * 5.5), 0));
+            Assert.True(Size(form, 5) > 2 * Size(form, 4));
+        }
+
+        [Fact]
+        public void RefractedAnglesGiveIncidentAngles()
+        {
+            form.TextBox10.Text = "40";
+            Assert.Equal(Strings.Format(180 / Math.PI * Math.Asin(2325d / 3200 * Math.Sin(Math.PI / 180 * 40)), "0.00"), form.TextBox3.Text);
+            Assert.Equal(Conversion.Val(form.TextBox3.Text), Conversion.Val(form.DataGridView1.Rows[0].Cells[1].Value), 2);
+        }
+
+        [Fact]
+        public void TwoMeasurePointsShowDistanceAndTiltAndAThirdClears()
+        {
+            foreach (int x in new[] { 200, 300 })
+                Call(form, "PictureBox2_MouseDown", form.PictureBox2, new MouseEventArgs(MouseButtons.Left, 1, x, 200, 0));
+            Assert.Contains(" = (10.0 , 00.0) Tilt=", form.Label16.Text);
+            Call(form, "PictureBox2_MouseDown", form.PictureBox2, new MouseEventArgs(MouseButtons.Left, 1, 250, 250, 0));
+            Assert.Equal("", form.Label16.Text);
+        }
+
+        [Fact]
         public void H2FromTheMaterialListFillsVelocityAndZ()
         {
             form.ListBox1.SelectedIndex = form.ListBox1.FindString("H2");
