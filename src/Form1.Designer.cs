@@ -123,6 +123,7 @@ namespace EqueSensitivityCurveXtal
             // 
             // DataGridView1
             // 
+            this.DataGridView1.AllowUserToAddRows = false;
             this.DataGridView1.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.DataGridView1.Location = new System.Drawing.Point(32, 106);
             this.DataGridView1.Name = "DataGridView1";

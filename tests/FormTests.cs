@@ -51,6 +51,8 @@ namespace EqueSensitivityCurveXtal.Tests
         {
             Assert.False((bool)Field("bStartUp").GetValue(form));
             Assert.Equal(39, form.DataGridView1.RowCount);
+            Assert.NotEqual(0, Conversion.Val(form.DataGridView1.Rows[38].Cells[1].Value));
+            Assert.Equal(1d / 39, Size(form, 38), 4);
             Assert.NotNull(form.PictureBox1.Image);
             Assert.NotNull(form.PictureBox2.Image);
         }
@@ -92,7 +94,7 @@ namespace EqueSensitivityCurveXtal.Tests
                 foreach (string box in new[] { "TextBox1", "TextBox3", "TextBox4", "TextBox5", "TextBox6", "TextBox10", "TextBox16", "TextBox18" })
                     Assert.Equal(((TextBox)form.Controls.Find(box, true)[0]).Text, ((TextBox)other.Controls.Find(box, true)[0]).Text);
                 Assert.Equal("TRIANGLE", Field("DataGridViewResetMode").GetValue(other));
-                for (int I = 0; I < 49; I++)
+                for (int I = 0; I < 50; I++)
                 {
                     Assert.Equal(form.DataGridView1.Rows[I].Cells[1].Value, other.DataGridView1.Rows[I].Cells[1].Value);
                     Assert.Equal(Size(form, I), Size(other, I), 3);
@@ -113,7 +115,7 @@ namespace EqueSensitivityCurveXtal.Tests
                 other.Show();
                 Call(other, "SetListAndPic1", new object[] { new[] { file } });
                 Assert.Equal(77, other.DataGridView1.RowCount);
-                for (int I = 0; I < 76; I++)
+                for (int I = 0; I < 77; I++)
                     Assert.Equal(Size(form, I), Size(other, I), 3);
             }
         }
@@ -176,7 +178,7 @@ namespace EqueSensitivityCurveXtal.Tests
         {
             form.TextBox12.Text = "0";
             form.ResetDatasGridView("POWER");
-            for (int I = 0; I < 38; I++)
+            for (int I = 0; I < 39; I++)
                 Assert.False(double.IsNaN(Convert.ToDouble(form.DataGridView1.Rows[I].Cells[2].Value)));
             Assert.NotEqual(Convert.ToDouble(form.DataGridView1.Rows[0].Cells[2].Value), Convert.ToDouble(form.DataGridView1.Rows[37].Cells[2].Value));
         }
