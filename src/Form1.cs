@@ -293,7 +293,14 @@ namespace EqueSensitivityCurveXtal
             }
 
             g.Dispose();
+            p.Dispose();
+            p1.Dispose();
+            p2.Dispose();
+            p1X.Dispose();
+            Image OldImage = PictureBox1.Image;
             PictureBox1.Image = image;
+            if (OldImage != null)
+                OldImage.Dispose();
             bStartUp = false;
         }
 
@@ -1142,11 +1149,12 @@ namespace EqueSensitivityCurveXtal
             Angle_L = (float)(180d / Math.PI * Math.Asin(V1 / V2 * Math.Sin(Math.PI / 180d * Angle1)));
             Angle_S = (float)(180d / Math.PI * Math.Asin(V1 / V2 * Math.Sin(Math.PI / 180d * Angle2)));
             // The flag stops the TextBox3/4 change handlers from calling back into CalcAngle while
-            // the results are written.
+            // the results are written. The caller's flag is restored, so a load keeps it.
+            bool XX = bStartUp;
             bStartUp = true;
             TextBox4.Text = Strings.Format(Angle_S, sFormatTextAngle2);
             TextBox3.Text = Strings.Format(Angle_L, sFormatTextAngle2);
-            bStartUp = false;
+            bStartUp = XX;
             // Grid angles are regenerated from the new start and stop values, so manual edits to
             // the angle cells are lost.
             ChangeCellAngles();
@@ -1445,12 +1453,12 @@ namespace EqueSensitivityCurveXtal
                 g.DrawLine(Pens.Green, LastPoint1X, LastPoint1Y - 3f, LastPoint1X, LastPoint1Y + 3f);
                 // The readout converts pixels to mm the same way the mouse readout does: x from
                 // the vertical bar at 100 px, y from Y0, plus the Y pos offset.
-                Label16.Text = "Last X,Y=(" + Strings.Format((LastPoint1X - 100f) / Xd, "00.0") + " , " + Strings.Format((LastPoint1Y - Y0) / Xd + yPbar, "00.0") + ")";
+                Label16.Text = "Last X,Y=(" + Strings.Format((LastPoint1X - 100f) / Xd, "00.0") + " , " + Strings.Format((LastPoint1Y - Y0) / Xd + yPbar / Xd, "00.0") + ")";
                 if ((bLastPoint2))
                 {
                     g.DrawLine(Pens.Red, LastPoint2X - 3f, LastPoint2Y, LastPoint2X + 3f, LastPoint2Y);
                     g.DrawLine(Pens.Red, LastPoint2X, LastPoint2Y - 3f, LastPoint2X, LastPoint2Y + 3f);
-                    Label16.Text = Label16.Text + " - (" + Strings.Format((LastPoint2X - 100f) / Xd, "00.0") + " , " + Strings.Format((LastPoint2Y - Y0) / Xd + yPbar, "00.0") + ")";
+                    Label16.Text = Label16.Text + " - (" + Strings.Format((LastPoint2X - 100f) / Xd, "00.0") + " , " + Strings.Format((LastPoint2Y - Y0) / Xd + yPbar / Xd, "00.0") + ")";
                     Label16.Text = Label16.Text + " = (" + Strings.Format((LastPoint2X - LastPoint1X) / Xd, "00.0") + " , " + Strings.Format((LastPoint2Y - LastPoint1Y) / Xd, "00.0") + ")";
                     float dA;
                     // When both points share the same X, atan receives ±infinity and gives ±90
@@ -1470,7 +1478,12 @@ namespace EqueSensitivityCurveXtal
             p2_.Dispose();
             p2X_.Dispose();
             p3.Dispose();
+            p4.Dispose();
+            p5.Dispose();
+            Image OldImage = PictureBox2.Image;
             PictureBox2.Image = image;
+            if (OldImage != null)
+                OldImage.Dispose();
             if ((CheckBox4.Checked))
             {
                 Label14.Text = "Start Angle=" + Strings.Format(Angle_1M, "0.00") + " Stop Angle=" + Strings.Format(Angle_2M, "0.00");
@@ -1929,8 +1942,9 @@ namespace EqueSensitivityCurveXtal
                     this.Text = "Design fot X'tal Shape " + "2021/2/26" + " by K.M. of Samplecraft" + "  " + S;
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                Interaction.MsgBox(ex.Message, MsgBoxStyle.OkOnly, "caution");
             }
             finally
             {
@@ -2152,6 +2166,7 @@ namespace EqueSensitivityCurveXtal
             var image = new Bitmap(rc.Width, rc.Height);
             Graphics g = Graphics.FromImage(image);
             g.CopyFromScreen(rc.X, rc.Y, 0, 0, rc.Size);
+            g.Dispose();
             return image;
         }
 
@@ -2303,14 +2318,14 @@ namespace EqueSensitivityCurveXtal
 
         /// <summary>
         /// A busy wait that pumps messages. DateAndTime.Timer is seconds since midnight (0 to
-        /// 86400), so this delays by DelayTime seconds. The &gt;86400 branch handles a delay that
+        /// 86400), so this delays by DelayTime seconds. The &gt;=86400 branch handles a delay that
         /// crosses midnight.
         /// </summary>
         public void Delay_s(double DelayTime)
         {
             double XX = DateAndTime.Timer;
             double yy = XX + DelayTime;
-            if ((yy > 86400d))
+            if ((yy >= 86400d))
             {
                 yy = yy - 86400d;
                 while (DateAndTime.Timer > XX)
