@@ -46,7 +46,7 @@ namespace EqueSensitivityCurveXtal
                 if (Operators.CompareString(Path.GetExtension(Args[1]), ".tpds", false) == 0)
                     DataOpen("SET", Args[1]);
 
-                Text = "Design fot X'tal Shape " + "2021/2/26" + " by K.M. of Samplecraft" + "  " + Args[1];
+                Text = MeText + "  " + Args[1];
             }
             else if ((Args.Count()) > 2)
             {
@@ -56,7 +56,7 @@ namespace EqueSensitivityCurveXtal
                 if (Information.IsNumeric(S) && N >= 1 && N < Args.Count())
                 {
                     DataOpen("SET", Args[N]);
-                    Text = "Design fot X'tal Shape " + "2021/2/26" + " by K.M. of Samplecraft" + "  " + Args[N];
+                    Text = MeText + "  " + Args[N];
                 }
             }
 
@@ -1204,7 +1204,7 @@ namespace EqueSensitivityCurveXtal
             int RayNo = DataGridView1.RowCount;
             float Angle = 0, Angle1, Angle_1M = 0, Angle_2M = 0, EA;
             // Vertical Bar pos.
-            float Vbar = 100;
+            float Vbar = VScalePos;
             float Y0 = (float)(PictureBox2.Height / 4d);
             float diaBeam = (float)(Conversion.Val(TextBox12.Text) * Xd);
             float yPbar = (float)(Conversion.Val(TextBox13.Text) * Xd);
@@ -1222,61 +1222,61 @@ namespace EqueSensitivityCurveXtal
             while ((ix < Y0 - yPbar + Thick * Xd))
             {
                 ix = ix + Xd;
-                g.DrawLine(p1_, 100 - 3f, ix, 100, ix);
+                g.DrawLine(p1_, VScalePos - 3f, ix, VScalePos, ix);
             }
 
             ix = Y0 - yPbar;
             while ((ix < Y0 - yPbar + Thick * Xd))
             {
                 ix = ix + Xd * 5f;
-                g.DrawLine(p1_, 100 - 7f, ix, 100, ix);
+                g.DrawLine(p1_, VScalePos - 7f, ix, VScalePos, ix);
             }
 
             ix = Y0 - yPbar;
             while ((ix < Y0 - yPbar + Thick * Xd))
             {
                 ix = ix + Xd * 10f;
-                g.DrawLine(p1_, 100 - 10f, ix, 100, ix);
+                g.DrawLine(p1_, VScalePos - 10f, ix, VScalePos, ix);
             }
 
             // Horizontal ticks start 20 mm left of the bar and run across the image, on both the
             // top and bottom material lines.
-            ix = (100 - Xd * 20f);
+            ix = (VScalePos - Xd * 20f);
             while ((ix < image.Width))
             {
                 ix = ix + Xd;
                 g.DrawLine(p1_, ix, Y0 - yPbar - 3, ix, Y0 - yPbar);
             }
 
-            ix = (100 - Xd * 20f);
+            ix = (VScalePos - Xd * 20f);
             while ((ix < image.Width))
             {
                 ix = ix + Xd * 5f;
                 g.DrawLine(p1_, ix, Y0 - yPbar - 7, ix, Y0 - yPbar);
             }
 
-            ix = (100 - Xd * 20f);
+            ix = (VScalePos - Xd * 20f);
             while ((ix < image.Width))
             {
                 ix = ix + Xd * 10f;
                 g.DrawLine(p1_, ix, Y0 - yPbar - 10, ix, Y0 - yPbar);
             }
 
-            ix = (100 - Xd * 20f);
+            ix = (VScalePos - Xd * 20f);
             while ((ix < image.Width))
             {
                 ix = ix + Xd;
                 g.DrawLine(p1_, ix, Y0 - yPbar + Thick * Xd + 3, ix, Y0 - yPbar + Thick * Xd);
             }
 
-            ix = (100 - Xd * 20f);
+            ix = (VScalePos - Xd * 20f);
             while ((ix < image.Width))
             {
                 ix = ix + Xd * 5f;
                 g.DrawLine(p1_, ix, Y0 - yPbar + Thick * Xd + 7, ix, Y0 - yPbar + Thick * Xd);
             }
 
-            ix = (100 - Xd * 20f);
+            ix = (VScalePos - Xd * 20f);
             while ((ix < image.Width))
             {
                 ix = ix + Xd * 10f;
@@ -1453,12 +1453,12 @@ namespace EqueSensitivityCurveXtal
                 g.DrawLine(Pens.Green, LastPoint1X, LastPoint1Y - 3f, LastPoint1X, LastPoint1Y + 3f);
                 // The readout converts pixels to mm the same way the mouse readout does: x from
                 // the vertical bar at 100 px, y from Y0, plus the Y pos offset.
-                Label16.Text = "Last X,Y=(" + Strings.Format((LastPoint1X - 100f) / Xd, "00.0") + " , " + Strings.Format((LastPoint1Y - Y0) / Xd + yPbar / Xd, "00.0") + ")";
+                Label16.Text = "Last X,Y=(" + Strings.Format((LastPoint1X - VScalePos) / Xd, "00.0") + " , " + Strings.Format((LastPoint1Y - Y0) / Xd + yPbar / Xd, "00.0") + ")";
                 if ((bLastPoint2))
                 {
                     g.DrawLine(Pens.Red, LastPoint2X - 3f, LastPoint2Y, LastPoint2X + 3f, LastPoint2Y);
                     g.DrawLine(Pens.Red, LastPoint2X, LastPoint2Y - 3f, LastPoint2X, LastPoint2Y + 3f);
-                    Label16.Text = Label16.Text + " - (" + Strings.Format((LastPoint2X - 100f) / Xd, "00.0") + " , " + Strings.Format((LastPoint2Y - Y0) / Xd + yPbar / Xd, "00.0") + ")";
+                    Label16.Text = Label16.Text + " - (" + Strings.Format((LastPoint2X - VScalePos) / Xd, "00.0") + " , " + Strings.Format((LastPoint2Y - Y0) / Xd + yPbar / Xd, "00.0") + ")";
                     Label16.Text = Label16.Text + " = (" + Strings.Format((LastPoint2X - LastPoint1X) / Xd, "00.0") + " , " + Strings.Format((LastPoint2Y - LastPoint1Y) / Xd, "00.0") + ")";
                     float dA;
                     // When both points share the same X, atan receives ±infinity and gives ±90
@@ -1939,7 +1939,7 @@ namespace EqueSensitivityCurveXtal
                         Pic1Draw();
                     }
 
-                    this.Text = "Design fot X'tal Shape " + "2021/2/26" + " by K.M. of Samplecraft" + "  " + S;
+                    this.Text = MeText + "  " + S;
                 }
             }
             catch (Exception ex)
