@@ -341,7 +341,6 @@ namespace EqueSensitivityCurveXtal
             TextBox1.Text = Convert.ToString(checked(RayTotalNo * 2 - 1));
             var SaveAng = new float[checked(RayTotalNo + 1)];
             var SaveBei = new float[checked(RayTotalNo + 1)];
-            DataGridView DataGridView1 = this.DataGridView1;
 
             int I;
             float B2;
@@ -369,7 +368,6 @@ namespace EqueSensitivityCurveXtal
 
             DataGridView1.Rows[0].Cells[1].Value = Strings.Format(SaveAng[0], sFormatTextAngle3);
             DataGridView1.Rows[0].Cells[2].Value = Strings.Format(SaveBei[0], sFormatTextElement);
-            DataGridView1 = null;
             RayTotalNo = checked(RayTotalNo * 2 - 1);
             Pic1Draw();
             Pic2Draw();
@@ -390,7 +388,6 @@ namespace EqueSensitivityCurveXtal
             // startup or file loading keep handlers blocked.
             bool XX = bStartUp;
             bStartUp = true;
-            DataGridView DataGridView1 = this.DataGridView1;
             DataGridView1.ColumnCount = 3;
             DataGridView1.RowCount = RayTotalNo;
             DataGridView1.Columns[0].HeaderText = "No";
@@ -399,8 +396,7 @@ namespace EqueSensitivityCurveXtal
             DataGridView1.Columns[0].Width = 30;
             DataGridView1.Columns[1].Width = 50;
             DataGridView1.Columns[2].Width = 55;
-            var loopTo = checked(RayTotalNo - 1);
-            for (int I = 0; I <= loopTo; I++)
+            for (int I = 0; I <= checked(RayTotalNo - 1); I++)
             {
                 if ((I == 0))
                     DataGridView1.Rows[I].Cells[0].Value = "1 X";
@@ -412,7 +408,6 @@ namespace EqueSensitivityCurveXtal
             // Sizes come from the current reset mode, which reads TextBox1 again. The two must
             // agree on the row count.
             ResetDatasGridView(DataGridViewResetMode);
-            DataGridView1 = null;
             Pic1Draw();
             bStartUp = XX;
         }
@@ -424,12 +419,9 @@ namespace EqueSensitivityCurveXtal
             StopAngle = (float)Conversion.Val(TextBox4.Text);
             bool XX = bStartUp;
             bStartUp = true;
-            DataGridView DataGridView1 = this.DataGridView1;
             DataGridView1.ColumnCount = 3;
-            var loopTo = checked(RayTotalNo - 1);
-            for (int I = 0; I <= loopTo; I++)
+            for (int I = 0; I <= checked(RayTotalNo - 1); I++)
                 DataGridView1.Rows[I].Cells[1].Value = Strings.Format(StartAngle + I * (StopAngle - StartAngle) / RayTotalNo, sFormatTextAngle3);
-            DataGridView1 = null;
             Pic1Draw();
             bStartUp = XX;
         }
@@ -441,11 +433,8 @@ namespace EqueSensitivityCurveXtal
             StopAngle = (float)Conversion.Val(TextBox4.Text);
             bool XX = bStartUp;
             bStartUp = true;
-            DataGridView DataGridView1 = this.DataGridView1;
-            var loopTo = checked(RayTotalNo - 1);
-            for (int I = 0; I <= loopTo; I++)
+            for (int I = 0; I <= checked(RayTotalNo - 1); I++)
                 DataGridView1.Rows[I].Cells[2].Value = Strings.Format(1d / RayTotalNo, sFormatTextElement);
-            DataGridView1 = null;
             Pic1Draw();
             bStartUp = XX;
         }
@@ -667,7 +656,6 @@ namespace EqueSensitivityCurveXtal
         {
             float para = (float)Conversion.Val(TextBox18.Text);
             int RayNo = (int)Math.Round(Conversion.Val(TextBox1.Text));
-            var DD = (float)Conversion.Val(TextBox16.Text);
             var Angle1 = (float)Conversion.Val(TextBox10.Text);
             var Angle2 = (float)Conversion.Val(TextBox9.Text);
             var Thick = (float)Conversion.Val(TextBox16.Text);
@@ -675,8 +663,7 @@ namespace EqueSensitivityCurveXtal
             var P2 = (float)(Thick / Math.Sin(Math.PI * Angle2 / 180d));
             if ((Operators.CompareString(S, "FLAT", false) == 0))
             {
-                var loopTo = checked(RayNo - 1);
-                for (int I = 0; I <= loopTo; I++)
+                for (int I = 0; I <= checked(RayNo - 1); I++)
                     DataGridView1.Rows[I].Cells[2].Value = 1f / RayNo;
             }
             else if ((Operators.CompareString(S, "TRIANGLE", false) == 0))
@@ -684,8 +671,7 @@ namespace EqueSensitivityCurveXtal
                 // TRIANGLE is linear around the middle: 1/N + (I - N/2)*slope/N². For example,
                 // with N 39 and slope -2, the step is about -0.0013 per row.
                 para = (float)(para / Math.Pow(RayNo, 2.0d));
-                var loopTo1 = checked(RayNo - 1);
-                for (int I = 0; I <= loopTo1; I++)
+                for (int I = 0; I <= checked(RayNo - 1); I++)
                     DataGridView1.Rows[I].Cells[2].Value = 1f / RayNo + (float)(I - RayNo / 2d) * para;
             }
             else if ((Operators.CompareString(S, "POWER", false) == 0))
@@ -694,14 +680,12 @@ namespace EqueSensitivityCurveXtal
                 // POWER is geometric, with the per-row ratio set to (P1/P2)^(2*slope/N). P1 and P2
                 // are Mat.Th divided by the sine of the start and stop refracted angles.
                 pow2 = (float)Math.Pow(P1 * P1 / P2 / P2, (float)(para / RayNo));
-                var loopTo2 = checked(RayNo - 1);
-                for (int I = 0; I <= loopTo2; I++)
+                for (int I = 0; I <= checked(RayNo - 1); I++)
                     DataGridView1.Rows[I].Cells[2].Value = 1f / RayNo * Math.Pow(pow2, I);
             }
             else
             {
-                var loopTo3 = checked(RayNo - 1);
-                for (int I = 0; I <= loopTo3; I++)
+                for (int I = 0; I <= checked(RayNo - 1); I++)
                     DataGridView1.Rows[I].Cells[2].Value = 1f / RayNo;
             }
         }
@@ -1180,8 +1164,6 @@ namespace EqueSensitivityCurveXtal
             var p1_ = new Pen(Color.Gray, 1f);
             var p2 = new Pen(Color.Orange, 1f);
             var p2X = new Pen(Color.Red, 1f);
-            var p2_ = new Pen(Color.Orange, 1f);
-            var p2X_ = new Pen(Color.Red, 1f);
             var p3 = new Pen(Color.Black, 2f);
             var p4 = new Pen(Color.LightBlue, 1f);
             var p5 = new Pen(Color.Red, 1f);
@@ -1473,10 +1455,9 @@ namespace EqueSensitivityCurveXtal
             }
 
             p1.Dispose();
+            p1_.Dispose();
             p2.Dispose();
             p2X.Dispose();
-            p2_.Dispose();
-            p2X_.Dispose();
             p3.Dispose();
             p4.Dispose();
             p5.Dispose();
@@ -1666,7 +1647,6 @@ namespace EqueSensitivityCurveXtal
                 }
                 else
                 {
-                    OpenFileDialog OpenFileDialog1 = this.OpenFileDialog1;
                     OpenFileDialog1.CheckFileExists = true;
                     OpenFileDialog1.RestoreDirectory = true;
                     if (Operators.CompareString(type, "SET", false) == 0)
@@ -1713,7 +1693,6 @@ namespace EqueSensitivityCurveXtal
                         }
                     }
 
-                    OpenFileDialog1 = null;
                 }
 
                 if (Operators.CompareString(S, "", false) != 0)
@@ -1840,17 +1819,14 @@ namespace EqueSensitivityCurveXtal
                                 ii = checked(ii + 1);
                             }
 
-                            DataGridView DataGridView1 = this.DataGridView1;
-                            var loopTo1 = checked(RayNo - 1);
                             // This writes RayNo rows: the grid was rebuilt for the file's ray
                             // count right after TextBox1 was read.
-                            for (ii = 0; ii <= loopTo1; ii++)
+                            for (ii = 0; ii <= checked(RayNo - 1); ii++)
                             {
                                 DataGridView1.Rows[ii].Cells[1].Value = s[ii];
                                 DataGridView1.Rows[ii].Cells[2].Value = ss[ii];
                             }
 
-                            DataGridView1 = null;
                             Pic1Draw();
                         }
 
@@ -1927,15 +1903,12 @@ namespace EqueSensitivityCurveXtal
                             ii = checked(ii + 1);
                         }
 
-                        DataGridView DataGridView1 = this.DataGridView1;
-                        var loopTo2 = checked(RayNo - 1);
-                        for (ii = 0; ii <= loopTo2; ii++)
+                        for (ii = 0; ii <= checked(RayNo - 1); ii++)
                         {
                             DataGridView1.Rows[ii].Cells[1].Value = s[ii];
                             DataGridView1.Rows[ii].Cells[2].Value = ss[ii];
                         }
 
-                        DataGridView1 = null;
                         Pic1Draw();
                     }
 
@@ -1967,7 +1940,6 @@ namespace EqueSensitivityCurveXtal
             bool bXtal = Operators.CompareString(type, "Xtal", false) == 0;
             if (Operators.CompareString(S, "", false) == 0)
             {
-                SaveFileDialog SaveFileDialog1 = this.SaveFileDialog1;
                 SaveFileDialog1.RestoreDirectory = true;
                 SaveFileDialog1.OverwritePrompt = true;
                 if (bSET)
@@ -2103,7 +2075,6 @@ namespace EqueSensitivityCurveXtal
             {
             }
 
-            SaveFileDialog SaveFileDialog1 = this.SaveFileDialog1;
             SaveFileDialog1.RestoreDirectory = true;
             SaveFileDialog1.OverwritePrompt = true;
             SaveFileDialog1.Title = "ﾌｧｲﾙを名を付け画像保存";
@@ -2157,7 +2128,6 @@ namespace EqueSensitivityCurveXtal
                         image.Save(FileN, ImageFormat.Tiff);
                 }
 
-                SaveFileDialog1 = null;
             }
         }
 
@@ -2177,7 +2147,6 @@ namespace EqueSensitivityCurveXtal
                 return;
             }
 
-            SaveFileDialog SaveFileDialog1 = this.SaveFileDialog1;
             SaveFileDialog1.RestoreDirectory = true;
             SaveFileDialog1.OverwritePrompt = true;
             SaveFileDialog1.Title = "ﾌｧｲﾙを名を付け画像保存";
@@ -2217,7 +2186,6 @@ namespace EqueSensitivityCurveXtal
                     bmp.Save(FileN, ImageFormat.Png);
                 if (SaveFileDialog1.FilterIndex == 5)
                     bmp.Save(FileN, ImageFormat.Tiff);
-                SaveFileDialog1 = null;
             }
         }
 
