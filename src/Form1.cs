@@ -225,18 +225,18 @@ namespace EqueSensitivityCurveXtal
             for (I = 0; I <= checked(DataGridView1.RowCount - 1); I++)
                 DataGridView1.Rows[I].Cells[2].Value = Strings.Format(Conversion.Val(DataGridView1.Rows[I].Cells[2].Value) / MaxT, sFormatTextElement);
             var image = new Bitmap(PictureBox1.Width, PictureBox1.Height);
-            float dy = (float)image.Height / (float)DataGridView1.RowCount;
+            float dy = (float)image.Height / DataGridView1.RowCount;
             float Yd = image.Width;
 
             // A bar is scaled by RayTotalNo, so an equal share of 1/N draws at DispXscaleFac of
             // the width.
             float Xd = DispXscaleFac * RayTotalNo;
             var p = new Pen(Color.Black, 3f);
-            if ((float)image.Height < DataGridView1.RowCount)
+            if (image.Height < DataGridView1.RowCount)
             {
                 p.Width = 1.0f;
             }
-            else if ((float)image.Height < 2f * DataGridView1.RowCount)
+            else if (image.Height < 2f * DataGridView1.RowCount)
             {
                 p.Width = 2.0f;
             }
@@ -244,11 +244,11 @@ namespace EqueSensitivityCurveXtal
             var p1 = new Pen(Color.LightGray, 1f);
             var p2 = new Pen(Color.Green, 1f);
             var p1X = new Pen(Color.Red, 3f);
-            if ((float)image.Height < DataGridView1.RowCount)
+            if (image.Height < DataGridView1.RowCount)
             {
                 p1X.Width = 1.0f;
             }
-            else if ((float)image.Height < 2f * DataGridView1.RowCount)
+            else if (image.Height < 2f * DataGridView1.RowCount)
             {
                 p1X.Width = 2.0f;
             }
@@ -282,7 +282,7 @@ namespace EqueSensitivityCurveXtal
             {
                 float x = 0;
                 float x2 = (float)(Xd * Yd * Conversion.Val(DataGridView1.Rows[j].Cells[2].Value));
-                float y = (float)(dy * (0.5d + (float)j));
+                float y = (float)(dy * (0.5d + j));
                 float y2 = y;
                 // Bars longer than the equal share (normalized value times N of at least 1) are
                 // drawn in red.
@@ -472,7 +472,7 @@ namespace EqueSensitivityCurveXtal
 
         private void TextBox1_KeyUp(object sender, KeyEventArgs e)
         {
-            TextBox1.Text = MouseAndKeys.KeyUpDownChangeTextData(TextBox1.Text, System.Convert.ToInt32(e.KeyValue), 10d, 200d, 1d, 10d);
+            TextBox1.Text = MouseAndKeys.KeyUpDownChangeTextData(TextBox1.Text, e.KeyValue, 10d, 200d, 1d, 10d);
         }
 
         private void TextBox2_TextChanged(object sender, EventArgs e)
@@ -499,7 +499,7 @@ namespace EqueSensitivityCurveXtal
             {
             }
             else
-                TextBox2.Text = MouseAndKeys.KeyUpDownChangeTextData(TextBox2.Text, System.Convert.ToInt32(e.KeyValue), 1d, 100d, 1d, 10d);
+                TextBox2.Text = MouseAndKeys.KeyUpDownChangeTextData(TextBox2.Text, e.KeyValue, 1d, 100d, 1d, 10d);
         }
 
         private void TextBox3_TextChanged(object sender, EventArgs e)
@@ -603,7 +603,7 @@ namespace EqueSensitivityCurveXtal
                 float dy = (float)PictureBox1.Height / RayNo;
                 string EX = Strings.Format(e.X / (DispXscaleFac * PictureBox1.Width), "0.00");
                 string EX1 = Strings.Format((float)e.X / RayNo / (DispXscaleFac * PictureBox1.Width), "0.0000");
-                string EY = Strings.Format(e.Y / (long)Math.Round((double)dy), "000");
+                string EY = Strings.Format(e.Y / (long)Math.Round(dy), "000");
                 Label15.Text = "No=" + EY + " Normalized=" + EX + " Value=" + EX1;
             }
         }
@@ -706,7 +706,7 @@ namespace EqueSensitivityCurveXtal
             {
             }
             else
-                TextBox3.Text = MouseAndKeys.KeyUpDownChangeTextData(TextBox3.Text, System.Convert.ToInt32(e.KeyValue), 0d, 90d, 0.001d, 10d, 0.1d);
+                TextBox3.Text = MouseAndKeys.KeyUpDownChangeTextData(TextBox3.Text, e.KeyValue, 0d, 90d, 0.001d, 10d, 0.1d);
         }
 
         private void TextBox4_TextChanged(object sender, EventArgs e)
@@ -739,7 +739,7 @@ namespace EqueSensitivityCurveXtal
             {
             }
             else
-                TextBox4.Text = MouseAndKeys.KeyUpDownChangeTextData(TextBox4.Text, System.Convert.ToInt32(e.KeyValue), 0d, 90d, 0.001d, 10d, 0.1d);
+                TextBox4.Text = MouseAndKeys.KeyUpDownChangeTextData(TextBox4.Text, e.KeyValue, 0d, 90d, 0.001d, 10d, 0.1d);
         }
 
         private void TextBox5_TextChanged(object sender, EventArgs e)
@@ -775,7 +775,7 @@ namespace EqueSensitivityCurveXtal
             {
             }
             else
-                TextBox5.Text = MouseAndKeys.KeyUpDownChangeTextData(TextBox5.Text, System.Convert.ToInt32(e.KeyValue), 100d, 20000d, 10d, 1000d, 100d);
+                TextBox5.Text = MouseAndKeys.KeyUpDownChangeTextData(TextBox5.Text, e.KeyValue, 100d, 20000d, 10d, 1000d, 100d);
         }
 
         private void TextBox6_TextChanged(object sender, EventArgs e)
@@ -799,7 +799,7 @@ namespace EqueSensitivityCurveXtal
             {
             }
             else
-                TextBox6.Text = MouseAndKeys.KeyUpDownChangeTextData(TextBox6.Text, System.Convert.ToInt32(e.KeyValue), 100d, 20000d, 10d, 1000d, 100d);
+                TextBox6.Text = MouseAndKeys.KeyUpDownChangeTextData(TextBox6.Text, e.KeyValue, 100d, 20000d, 10d, 1000d, 100d);
         }
 
         private void TextBox6_MouseWheel(object sender, MouseEventArgs e)
@@ -840,7 +840,7 @@ namespace EqueSensitivityCurveXtal
             {
             }
             else
-                TextBox9.Text = MouseAndKeys.KeyUpDownChangeTextData(TextBox9.Text, System.Convert.ToInt32(e.KeyValue), 0d, 90d, 0.1d, 10d, 1d);
+                TextBox9.Text = MouseAndKeys.KeyUpDownChangeTextData(TextBox9.Text, e.KeyValue, 0d, 90d, 0.1d, 10d, 1d);
         }
 
         private void TextBox10_TextChanged(object sender, EventArgs e)
@@ -869,7 +869,7 @@ namespace EqueSensitivityCurveXtal
             {
             }
             else
-                TextBox10.Text = MouseAndKeys.KeyUpDownChangeTextData(TextBox10.Text, System.Convert.ToInt32(e.KeyValue), 0d, 90d, 0.1d, 10d, 1d);
+                TextBox10.Text = MouseAndKeys.KeyUpDownChangeTextData(TextBox10.Text, e.KeyValue, 0d, 90d, 0.1d, 10d, 1d);
         }
 
         private void TextBox11_TextChanged(object sender, EventArgs e)
@@ -896,7 +896,7 @@ namespace EqueSensitivityCurveXtal
             {
             }
             else
-                TextBox11.Text = MouseAndKeys.KeyUpDownChangeTextData(TextBox11.Text, System.Convert.ToInt32(e.KeyValue), 0.01d, 1000d, 0.01d, 100d, 1d);
+                TextBox11.Text = MouseAndKeys.KeyUpDownChangeTextData(TextBox11.Text, e.KeyValue, 0.01d, 1000d, 0.01d, 100d, 1d);
         }
 
         private void TextBox12_TextChanged(object sender, EventArgs e)
@@ -923,7 +923,7 @@ namespace EqueSensitivityCurveXtal
             {
             }
             else
-                TextBox12.Text = MouseAndKeys.KeyUpDownChangeTextData(TextBox12.Text, System.Convert.ToInt32(e.KeyValue), -2000d, 2000d, 1d, 101d);
+                TextBox12.Text = MouseAndKeys.KeyUpDownChangeTextData(TextBox12.Text, e.KeyValue, -2000d, 2000d, 1d, 101d);
         }
 
         private void TextBox13_TextChanged(object sender, EventArgs e)
@@ -950,7 +950,7 @@ namespace EqueSensitivityCurveXtal
             {
             }
             else
-                TextBox13.Text = MouseAndKeys.KeyUpDownChangeTextData(TextBox13.Text, System.Convert.ToInt32(e.KeyValue), -2000d, 2000d, 1d, 10d);
+                TextBox13.Text = MouseAndKeys.KeyUpDownChangeTextData(TextBox13.Text, e.KeyValue, -2000d, 2000d, 1d, 10d);
         }
 
         private void TextBox14_TextChanged(object sender, EventArgs e)
@@ -977,7 +977,7 @@ namespace EqueSensitivityCurveXtal
             {
             }
             else
-                TextBox14.Text = MouseAndKeys.KeyUpDownChangeTextData(TextBox14.Text, System.Convert.ToInt32(e.KeyValue), 0d, 100d, 0.01d, 1d, 0.1d);
+                TextBox14.Text = MouseAndKeys.KeyUpDownChangeTextData(TextBox14.Text, e.KeyValue, 0d, 100d, 0.01d, 1d, 0.1d);
         }
 
         private void TextBox15_TextChanged(object sender, EventArgs e)
@@ -1004,7 +1004,7 @@ namespace EqueSensitivityCurveXtal
             {
             }
             else
-                TextBox15.Text = MouseAndKeys.KeyUpDownChangeTextData(TextBox15.Text, System.Convert.ToInt32(e.KeyValue), 0.1d, 10d, 0.01d, 1d, 0.1d);
+                TextBox15.Text = MouseAndKeys.KeyUpDownChangeTextData(TextBox15.Text, e.KeyValue, 0.1d, 10d, 0.01d, 1d, 0.1d);
         }
 
         private void TextBox16_TextChanged(object sender, EventArgs e)
@@ -1031,7 +1031,7 @@ namespace EqueSensitivityCurveXtal
             {
             }
             else
-                TextBox16.Text = MouseAndKeys.KeyUpDownChangeTextData(TextBox16.Text, System.Convert.ToInt32(e.KeyValue), 0.1d, 1000d, 0.1d, 10d, 1d);
+                TextBox16.Text = MouseAndKeys.KeyUpDownChangeTextData(TextBox16.Text, e.KeyValue, 0.1d, 1000d, 0.1d, 10d, 1d);
         }
 
         private void TextBox17_TextChanged(object sender, EventArgs e)
@@ -1058,7 +1058,7 @@ namespace EqueSensitivityCurveXtal
             {
             }
             else
-                TextBox17.Text = MouseAndKeys.KeyUpDownChangeTextData(TextBox17.Text, System.Convert.ToInt32(e.KeyValue), 1d, 15d, 1d, 10d);
+                TextBox17.Text = MouseAndKeys.KeyUpDownChangeTextData(TextBox17.Text, e.KeyValue, 1d, 15d, 1d, 10d);
         }
 
         private void TextBox18_TextChanged(object sender, EventArgs e)
@@ -1089,7 +1089,7 @@ namespace EqueSensitivityCurveXtal
             {
             }
             else
-                TextBox18.Text = MouseAndKeys.KeyUpDownChangeTextData(TextBox18.Text, System.Convert.ToInt32(e.KeyValue), -10d, 10d, 0.1d, 1d);
+                TextBox18.Text = MouseAndKeys.KeyUpDownChangeTextData(TextBox18.Text, e.KeyValue, -10d, 10d, 0.1d, 1d);
         }
 
         private void ListBox1_SelectedIndexChanged(object sender, EventArgs e)
@@ -1537,11 +1537,11 @@ namespace EqueSensitivityCurveXtal
             {
                 while (I < s.Length && !(Operators.CompareString(s[I], "", false) == 0))
                 {
-                    int Q;
-                    Q = (int)Interaction.MsgBox("Show file #" + Convert.ToString(I) + "/" + Convert.ToString(s.Length) + " : " + "\r\n" + s[I], MsgBoxStyle.YesNoCancel, "Question");
-                    if ((Q == (int)MsgBoxResult.Yes))
+                    MsgBoxResult Q;
+                    Q = Interaction.MsgBox("Show file #" + Convert.ToString(I) + "/" + Convert.ToString(s.Length) + " : " + "\r\n" + s[I], MsgBoxStyle.YesNoCancel, "Question");
+                    if ((Q == MsgBoxResult.Yes))
                         SetAndPic2DrawBy(s[I]);
-                    else if ((Q == (int)MsgBoxResult.Cancel))
+                    else if ((Q == MsgBoxResult.Cancel))
                         break;
                     else
                         System.Windows.Forms.Application.DoEvents();
@@ -1594,9 +1594,9 @@ namespace EqueSensitivityCurveXtal
             }
             else if ((e.Button == System.Windows.Forms.MouseButtons.Right))
             {
-                int Q;
-                Q = (int)Interaction.MsgBox("Clear Measure Points?", MsgBoxStyle.YesNo, "Question");
-                if ((Q == (int)MsgBoxResult.Yes))
+                MsgBoxResult Q;
+                Q = Interaction.MsgBox("Clear Measure Points?", MsgBoxStyle.YesNo, "Question");
+                if ((Q == MsgBoxResult.Yes))
                 {
                     bLastPoint1 = false;
                     bLastPoint2 = false;
@@ -2253,11 +2253,11 @@ namespace EqueSensitivityCurveXtal
             {
                 while (I < s.Length && !(Operators.CompareString(s[I], "", false) == 0))
                 {
-                    int Q;
-                    Q = (int)Interaction.MsgBox("Show Image file #" + Convert.ToString(I) + "/" + Convert.ToString(s.Length) + " : " + "\r\n" + s[I], MsgBoxStyle.YesNoCancel, "Question");
-                    if ((Q == (int)MsgBoxResult.Yes))
+                    MsgBoxResult Q;
+                    Q = Interaction.MsgBox("Show Image file #" + Convert.ToString(I) + "/" + Convert.ToString(s.Length) + " : " + "\r\n" + s[I], MsgBoxStyle.YesNoCancel, "Question");
+                    if ((Q == MsgBoxResult.Yes))
                         DataOpen("Xtal", s[I]);
-                    else if ((Q == (int)MsgBoxResult.Cancel))
+                    else if ((Q == MsgBoxResult.Cancel))
                         break;
                     else
                         System.Windows.Forms.Application.DoEvents();
