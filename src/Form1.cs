@@ -1487,11 +1487,11 @@ namespace EqueSensitivityCurveXtal
 
             float Xd = (float)Conversion.Val(TextBox11.Text);
             // pixcel/mm
-            float dX = (float)Conversion.Val(TextBox13.Text);
+            float dY = (float)Conversion.Val(TextBox13.Text);
             float Y0 = (float)(PictureBox2.Height / 4d);
             // vbar = pos of bar
             string EX = Strings.Format((checked(e.X - VScalePos) / Xd), "000.0");
-            string EY = Strings.Format(((e.Y - Y0) / Xd + dX), "000.0");
+            string EY = Strings.Format(((e.Y - Y0) / Xd + dY), "000.0");
             Label15.Text = "X,Y=" + EX + " , " + EY;
         }
 
@@ -1628,8 +1628,8 @@ namespace EqueSensitivityCurveXtal
 
         /// <summary>
         /// Loads a .tpds setting file or a .csvx element file. Fields are parsed as "key,value"
-        /// lines. Any exception is silently caught, and finally always clears bStartUp and the wait
-        /// cursor, even after an early return.
+        /// lines. Any exception is shown in a caution box, and finally always clears bStartUp and
+        /// the wait cursor, even after an early return.
         /// </summary>
         private void DataOpen(string type, string sFileName)
         {
