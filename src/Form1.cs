@@ -386,7 +386,7 @@ namespace EqueSensitivityCurveXtal
             StopAngle = (float)Conversion.Val(TextBox4.Text);
             // The caller's flag is restored rather than cleared, so nested calls made during
             // startup or file loading keep handlers blocked.
-            bool XX = bStartUp;
+            bool bCallerStartUp = bStartUp;
             bStartUp = true;
             DataGridView1.ColumnCount = 3;
             DataGridView1.RowCount = RayTotalNo;
@@ -409,7 +409,7 @@ namespace EqueSensitivityCurveXtal
             // agree on the row count.
             ResetDatasGridView(DataGridViewResetMode);
             Pic1Draw();
-            bStartUp = XX;
+            bStartUp = bCallerStartUp;
         }
 
         private void ChangeCellAngles()
@@ -417,13 +417,13 @@ namespace EqueSensitivityCurveXtal
             RayTotalNo = (int)Math.Round(Conversion.Val(TextBox1.Text));
             StartAngle = (float)Conversion.Val(TextBox3.Text);
             StopAngle = (float)Conversion.Val(TextBox4.Text);
-            bool XX = bStartUp;
+            bool bCallerStartUp = bStartUp;
             bStartUp = true;
             DataGridView1.ColumnCount = 3;
             for (int I = 0; I <= checked(RayTotalNo - 1); I++)
                 DataGridView1.Rows[I].Cells[1].Value = Strings.Format(StartAngle + I * (StopAngle - StartAngle) / RayTotalNo, sFormatTextAngle3);
             Pic1Draw();
-            bStartUp = XX;
+            bStartUp = bCallerStartUp;
         }
 
         private void ChangeCellElementSameAll()
@@ -431,12 +431,12 @@ namespace EqueSensitivityCurveXtal
             RayTotalNo = (int)Math.Round(Conversion.Val(TextBox1.Text));
             StartAngle = (float)Conversion.Val(TextBox3.Text);
             StopAngle = (float)Conversion.Val(TextBox4.Text);
-            bool XX = bStartUp;
+            bool bCallerStartUp = bStartUp;
             bStartUp = true;
             for (int I = 0; I <= checked(RayTotalNo - 1); I++)
                 DataGridView1.Rows[I].Cells[2].Value = Strings.Format(1d / RayTotalNo, sFormatTextElement);
             Pic1Draw();
-            bStartUp = XX;
+            bStartUp = bCallerStartUp;
         }
 
         /// <summary>
@@ -1134,11 +1134,11 @@ namespace EqueSensitivityCurveXtal
             Angle_S = (float)(180d / Math.PI * Math.Asin(V1 / V2 * Math.Sin(Math.PI / 180d * Angle2)));
             // The flag stops the TextBox3/4 change handlers from calling back into CalcAngle while
             // the results are written. The caller's flag is restored, so a load keeps it.
-            bool XX = bStartUp;
+            bool bCallerStartUp = bStartUp;
             bStartUp = true;
             TextBox4.Text = Strings.Format(Angle_S, sFormatTextAngle2);
             TextBox3.Text = Strings.Format(Angle_L, sFormatTextAngle2);
-            bStartUp = XX;
+            bStartUp = bCallerStartUp;
             // Grid angles are regenerated from the new start and stop values, so manual edits to
             // the angle cells are lost.
             ChangeCellAngles();
@@ -2291,25 +2291,25 @@ namespace EqueSensitivityCurveXtal
         /// </summary>
         public void Delay_s(double DelayTime)
         {
-            double XX = DateAndTime.Timer;
-            double yy = XX + DelayTime;
-            if ((yy >= 86400d))
+            double StartTime = DateAndTime.Timer;
+            double EndTime = StartTime + DelayTime;
+            if ((EndTime >= 86400d))
             {
-                yy = yy - 86400d;
-                while (DateAndTime.Timer > XX)
+                EndTime = EndTime - 86400d;
+                while (DateAndTime.Timer > StartTime)
                 {
                     System.Windows.Forms.Application.DoEvents();
                 }
 
-                while (yy > DateAndTime.Timer)
+                while (EndTime > DateAndTime.Timer)
                 {
                     System.Windows.Forms.Application.DoEvents();
                 }
             }
             else
             {
-                yy = XX + DelayTime;
-                while ((yy > DateAndTime.Timer))
+                EndTime = StartTime + DelayTime;
+                while ((EndTime > DateAndTime.Timer))
                 {
                     System.Windows.Forms.Application.DoEvents();
                 }
